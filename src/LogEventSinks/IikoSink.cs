@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Serilog.Core;
 using Serilog.Events;
 
@@ -18,7 +19,7 @@ namespace Plugin.Extension.LogEventSinks
             // Every event is routed to the host log by level. Error with an exception keeps the
             // exception, bare Error goes as error, Information as info, and every other level,
             // Debug and Fatal included, is logged as a warning.
-            var renderMessage = logEvent.RenderMessage(_formatProvider);
+            var renderMessage = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // This check must stay ahead of the plain Error check, or the exception would be
             // dropped.
