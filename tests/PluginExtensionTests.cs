@@ -41,7 +41,7 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Error, true, "ERROR Event", "System.Exception: Lost")]
         [InlineData(LogEventLevel.Error, false, "ERROR Event")]
         [InlineData(LogEventLevel.Debug, false, "WARN Event")]
-        [InlineData(LogEventLevel.Fatal, true, "WARN Event")]
+        [InlineData(LogEventLevel.Fatal, true, "ERROR Event", "System.Exception: Lost")]
         public void EachLevelGoesToItsHostLevel(LogEventLevel level, Boolean withException, params String[] expected)
         {
             Assert.Equal(expected, HostLog(logger => logger.Write(level, withException ? new Exception("Lost") : null, "Event")));

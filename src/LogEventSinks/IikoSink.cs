@@ -16,14 +16,14 @@ namespace Plugin.Extension.LogEventSinks
 
         public void Emit(LogEvent logEvent)
         {
-            // Every event is routed to the host log by level. Error with an exception keeps the
-            // exception, bare Error goes as error, Information as info, and every other level,
-            // Debug and Fatal included, is logged as a warning.
+            // Every event is routed to the host log by level. Error or Fatal with an exception keeps
+            // the exception, bare Error goes as error, Information as info, and every other level,
+            // Debug and bare Fatal included, is logged as a warning.
             var renderMessage = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // This check must stay ahead of the plain Error check, or the exception would be
             // dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 Resto.Front.Api.PluginContext.Log.Error(renderMessage, logEvent.Exception);
                 return;
